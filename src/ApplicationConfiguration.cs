@@ -10,7 +10,9 @@ namespace rekhta_downloader_winform
             // Must run before any window is created, or the rendering default cannot be set.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+#if NETCOREAPP
             Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
         }
     }
 }

@@ -274,6 +274,7 @@ namespace rekhta_downloader_winform
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Font = new System.Drawing.Font("Segoe UI", 9F);
             this.ClientSize = new System.Drawing.Size(1810, 809);
             this.Controls.Add(this.authorDownload);
             this.Controls.Add(this.btnMagicDownloader);

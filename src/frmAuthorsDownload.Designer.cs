@@ -191,6 +191,7 @@ namespace rekhta_downloader_winform
             AcceptButton = btnAuthorDownload;
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
+            Font = new Font("Segoe UI", 9F);
             ClientSize = new Size(1807, 805);
             Controls.Add(lblAuthosCount);
             Controls.Add(btnLoadURL);

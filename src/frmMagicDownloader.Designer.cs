@@ -147,6 +147,7 @@ namespace rekhta_downloader_winform
             // 
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
+            Font = new Font("Segoe UI", 9F);
             ClientSize = new Size(1804, 881);
             Controls.Add(label3);
             Controls.Add(txtNextID);
