@@ -60,7 +60,9 @@ namespace rekhta_downloader_winform
                 this.pbBooksProcessed.MarqueeAnimationSpeed = 100;
 
                 // Always reads the head item and removes it after its attempt, failed or not, so
-                // the loop ends once every queued link has been tried.
+                // the loop ends once every queued link has been tried. Download stays off meanwhile,
+                // so that no second loop removes this one's head.
+                btnDownload.Enabled = false;
                 while (lbBookPaths.Items.Count > 0)
                 {
                     bookPath = lbBookPaths.Items[0] as string;
@@ -76,6 +78,7 @@ namespace rekhta_downloader_winform
                     }
                     lbBookPaths.Items.RemoveAt(0);
                 }
+                btnDownload.Enabled = true;
             }
             else
             {
@@ -146,8 +149,11 @@ namespace rekhta_downloader_winform
             {
                 Properties.Settings.Default.ExportTypePDF = false;
             }
-            // A non-numeric task count throws here, and Save below is then skipped.
-            Properties.Settings.Default.NoOfTasks = Convert.ToInt32(txtTaskCount.Text);
+            // A non-numeric task count keeps the saved one, and the rest is still saved.
+            if (int.TryParse(txtTaskCount.Text, out int noOfTasks))
+            {
+                Properties.Settings.Default.NoOfTasks = noOfTasks;
+            }
             Properties.Settings.Default.Save();
         }
 

@@ -95,6 +95,15 @@ namespace Tests
             WaitFor(() => Items(form, "lbBookPaths").Length == 1);
             Click(form, "btnClearList");
             WaitFor(() => Items(form, "lbBookPaths").Length == 0);
+
+            // Download pressed again while the queue runs starts no second run of it.
+            Type(form, "txtBookUrl", Book + "chaand-nagar");
+            Click(form, "btnAddLink");
+            Click(form, "btnDownload");
+            Click(form, "btnDownload");
+            WaitFor(() => File.Exists(Path.Combine("out", "chaand-nagar.pdf")) && Items(form, "lbBookPaths").Length == 0);
+            Thread.Sleep(1000);
+            Assert.False(Run(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible)));
         }
 
         [Fact]
