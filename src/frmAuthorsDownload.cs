@@ -211,11 +211,8 @@ namespace rekhta_downloader_winform
                                 // The reader must be closed before the command is executed again
                                 // on the next iteration.
                                 reader.Close();
-                                // A matched URL is taken off the download list and recorded in
-                                // urlNotFound. That list is what gets saved as "<author>.txt"
-                                // below.
+                                // A matched URL is taken off the download list.
                                 lbAuthorBooks.Items.Remove(checkBook);
-                                urlNotFound.Add(checkBook);
                             }
                             else
                             {
@@ -223,7 +220,9 @@ namespace rekhta_downloader_winform
 
                                 reader.Close();
                                 // Only unmatched links are counted here. They stay in
-                                // lbAuthorBooks and are downloaded afterwards.
+                                // lbAuthorBooks and are downloaded afterwards, and are recorded
+                                // in urlNotFound, which gets saved as "<author>.txt" below.
+                                urlNotFound.Add(checkBook);
                                 booksNotFoundInDB++;
                             }
                             i++;
@@ -340,6 +339,7 @@ namespace rekhta_downloader_winform
                         {
                             // Build the exception message
                             string foo = "Exception 999: " + ex.Message;
+                            Console.WriteLine(foo);
 
                         }
                     }
@@ -364,6 +364,12 @@ namespace rekhta_downloader_winform
         {
             // Retrieve the selected book URL
             var selectedBook = (sender as ListBox).SelectedItem;
+
+            // Nothing is chosen once the chosen book is taken off the list
+            if (selectedBook == null)
+            {
+                return;
+            }
 
             // Load the URL into the WebView2 control
             this.wvRekhta.Source = new System.Uri(selectedBook.ToString());
