@@ -217,34 +217,42 @@ namespace rekhta_downloader_winform
                 }
                 catch (Exception ex)
                 {
-                    var message = ex.Message;
+                    MessageBox.Show(ex.Message);
                 }
             }
             else
             {
-                // Download all the categories
-                foreach (string category in categories)
+                // Download all the categories; a failure such as a bad Next ID stops the run
+                try
                 {
-                    int lastIndex = category.LastIndexOf('/') + 1;
-                    string categoryName = category.Substring(lastIndex, category.Length - lastIndex);
-
-                    if (!categoriesCompleted.Contains(category))
+                    foreach (string category in categories)
                     {
-                        // check if downloaded files then ask for re-download
-                        if (System.IO.Directory.Exists("e:\\rekhta-all-downloaded\\" + categoryName))
-                        {
-                            var yn = MessageBox.Show($"Category --> {categoryName} <-- Found Download again ?", "Duplicate", MessageBoxButtons.YesNo);
+                        int lastIndex = category.LastIndexOf('/') + 1;
+                        string categoryName = category.Substring(lastIndex, category.Length - lastIndex);
 
-                            if (yn == DialogResult.Yes)
+                        if (!categoriesCompleted.Contains(category))
+                        {
+                            // check if downloaded files then ask for re-download
+                            if (System.IO.Directory.Exists("e:\\rekhta-all-downloaded\\" + categoryName))
+                            {
+                                var yn = MessageBox.Show($"Category --> {categoryName} <-- Found Download again ?", "Duplicate", MessageBoxButtons.YesNo);
+
+                                if (yn == DialogResult.Yes)
+                                {
+                                    await getCategoryBooks(category);
+                                }
+                            }
+                            else
                             {
                                 await getCategoryBooks(category);
                             }
-                        }
-                        else
-                        {
-                            await getCategoryBooks(category);
+                            categoriesCompleted.Add(category);
                         }
                     }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
