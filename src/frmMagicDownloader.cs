@@ -67,27 +67,26 @@ namespace rekhta_downloader_winform
                 HtmlWeb web = new HtmlWeb();
                 var doc = web.Load(category);
 
-                HtmlNode[]? nodes2;
+                HtmlNode[]? pageOptions;
                 // A category without a pager matches no nodes, so ToArray throws. That is caught
                 // here and the category is read as a single page.
                 try
                 {
-                    nodes2 = doc.DocumentNode.SelectNodes("//div[@class='pgGt']//option").ToArray();
+                    pageOptions = doc.DocumentNode.SelectNodes("//div[@class='pgGt']//option").ToArray();
                 }
                 catch (Exception)
                 {
-                    nodes2 = null;
+                    pageOptions = null;
                 }
 
                 int pages = 1;
-                if (nodes2 != null)
+                if (pageOptions != null)
                 {
                     // Each option overwrites pages, so the last option must carry the highest page
                     // number.
-                    foreach (HtmlNode node in nodes2)
+                    foreach (HtmlNode node in pageOptions)
                     {
-                        HtmlNode innerNode = node;
-                        pages = Convert.ToInt32(innerNode.InnerText);
+                        pages = Convert.ToInt32(node.InnerText);
                     }
                 }
 
@@ -101,7 +100,7 @@ namespace rekhta_downloader_winform
                 int start = Convert.ToInt32(txtNextID.Text);
                 if (start < 0)
                 {
-                    start = Convert.ToInt32(start * -1);
+                    start = start * -1;
                 }
 
 
