@@ -337,9 +337,7 @@ namespace rekhta_downloader_winform
                         }
                         catch (Exception ex)
                         {
-                            // Build the exception message
-                            string foo = "Exception 999: " + ex.Message;
-                            Console.WriteLine(foo);
+                            Console.WriteLine("Exception 999: " + ex.Message);
 
                         }
                     }
@@ -438,14 +436,11 @@ namespace rekhta_downloader_winform
                 return;
             }
 
-            // Initialize a counter for the page index
-            int linkCounter = -1;
-
             // Extract the page index from the URL
-            linkCounter = Convert.ToInt32(url.Replace("https://www.rekhta.org/ebooks/authors?sort=title-desc&pageIndex=", ""));
+            int pageIndex = Convert.ToInt32(url.Replace("https://www.rekhta.org/ebooks/authors?sort=title-desc&pageIndex=", ""));
 
             // Check if the file with the links already exists
-            if (!(File.Exists("e:\\rekhta-all-downloaded\\" + linkCounter.ToString() + "-links.txt")))
+            if (!(File.Exists("e:\\rekhta-all-downloaded\\" + pageIndex.ToString() + "-links.txt")))
             {
                 // If not, retrieve the links from the website and save them to a file
                 var webgetter = new HtmlWeb();
@@ -495,14 +490,14 @@ namespace rekhta_downloader_winform
                 lblAuthosCount.Text = i.ToString();
 
                 // Save the links to a file
-                File.WriteAllLines("e:\\rekhta-all-downloaded\\" + linkCounter.ToString() + "-links.txt", foundLinks);
+                File.WriteAllLines("e:\\rekhta-all-downloaded\\" + pageIndex.ToString() + "-links.txt", foundLinks);
             }
             else
             {
                 // If the file already exists, read the links from the file and display them
 
                 // Read the links from the file
-                string[] listFound = File.ReadAllLines("e:\\rekhta-all-downloaded\\" + linkCounter.ToString() + "-links.txt");
+                string[] listFound = File.ReadAllLines("e:\\rekhta-all-downloaded\\" + pageIndex.ToString() + "-links.txt");
                 {
                     // The count is taken from the file lines, so blank lines in the file are
                     // counted and listed as well.
