@@ -135,7 +135,7 @@ namespace rekhta_downloader_winform
                 rbSaveTypeImage.Checked = true;
             }
             txtTaskCount.Text = Properties.Settings.Default.NoOfTasks.ToString();
-            wvBrowser.Source = new Uri(txtAddressBar.Text!);
+            wvBrowser.Source = new Uri(txtAddressBar.Text);
         }
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
@@ -175,11 +175,11 @@ namespace rekhta_downloader_winform
             var uriString = txtAddressBar.Text;
             if (uriString.StartsWith("https://") || uriString.StartsWith("http://"))
             {
-                wvBrowser.Source = new Uri(uriString!);
+                wvBrowser.Source = new Uri(uriString);
                 return;
             }
             uriString = "https://" + uriString;
-            wvBrowser.Source = new Uri(uriString!);
+            wvBrowser.Source = new Uri(uriString);
         }
 
         private void btnGetUrlFromBrowser_Click(object sender, EventArgs e)
@@ -193,7 +193,7 @@ namespace rekhta_downloader_winform
         /// </summary>
         private void onLocationChanged(Object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
         {
-            txtAddressBar.Text = wvBrowser.Source.ToString(); ;
+            txtAddressBar.Text = wvBrowser.Source.ToString();
         }
         private void btnMagicDownloader_Click(object sender, EventArgs e)
         {
